@@ -33,3 +33,4 @@ using System.Security.Permissions;
 [assembly: AssemblyDelaySign(false)]
 [assembly: AssemblyKeyFile("")]
 [assembly: AssemblyKeyName("")]
+[assembly: InternalsVisibleTo("TagMagic.Tests")]
