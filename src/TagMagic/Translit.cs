@@ -156,10 +156,8 @@ namespace TagMagic
 					case 237: translit = translit + "e";  break;//э	=
 					case 238: translit = translit + "u";  break;//ю	=
 					case 239: translit = translit + "ya"; break;//я	=
-					// Ё and ё give one letter here but two in TranslitRuString, so the two methods
-					// can give different lengths for the same word.
-					case 240: translit = translit + "E";  break;//Ё	=
-					case 241: translit = translit + "e";  break;//ё	=
+					case 240: translit = translit + "Ye"; break;//Ё	=
+					case 241: translit = translit + "ye"; break;//ё	=
 					case 242: translit = translit + "E";  break;//Є	=
 					case 243: translit = translit + "e";  break;//є	=
 					case 244: translit = translit + "I";  break;//Ї	=
@@ -256,9 +254,7 @@ namespace TagMagic
 					case 220: translit = translit + "e";  break;
 					case 221: translit = translit + "6";  break;
 					case 222: translit = translit + "4";  break;
-					// Value 224 is placed with the lower case group even though the upper case run
-					// starts at 225.
-					case 224: translit = translit + "yu";  break;
+					case 224: translit = translit + "YU";  break;
 
 					//big characters
 					case 225: translit = translit + "A";  break;
