@@ -416,7 +416,7 @@ namespace TagMagic
 		}
 		private void TagMagic_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			e.Cancel = !askQuit();
+			e.Cancel = e.CloseReason != CloseReason.ApplicationExitCall && !askQuit();
 		}
 		private void resetSelectedButton_Click(object sender, System.EventArgs e)
 		{

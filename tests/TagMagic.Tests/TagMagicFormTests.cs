@@ -1,4 +1,5 @@
-using System;
+using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -37,9 +38,14 @@ namespace TagMagic.Tests
 			TagMagicForm form = new TagMagicForm();
 			form.Show();
 			MusicFileInfo.encodingr = cp1251;
-			DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(files.Root, "music") });
-			call(form, "tagList_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			drop(form, Path.Combine(files.Root, "music"));
 			return form;
+		}
+
+		private static void drop(TagMagicForm form, params string[] paths)
+		{
+			DataObject data = new DataObject(DataFormats.FileDrop, paths);
+			call(form, "tagList_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 		}
 
 		[Fact]
@@ -52,10 +58,20 @@ namespace TagMagic.Tests
 				Assert.Equal(new[] { "a", "b" }, column(view, 0).OrderBy(n => n));
 				Assert.Equal(new[] { "Вторая", "Первая" }, column(view, 1).OrderBy(n => n));
 				Assert.Equal(new[] { "inner", "music" }, column(view, 5).OrderBy(n => n));
+				drop(form, Path.Combine(files.Root, "music", "b.mp3"), Path.Combine(files.Root, "music", "cover.jpg"));
+				Assert.Equal(2, view.Items.Count);
 				call(form, "tagList_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.A));
 				call(form, "tagList_KeyDown", null, new KeyEventArgs(Keys.Delete));
 				Assert.Empty(view.Items);
 			}
+		}
+
+		[Fact]
+		public void RussianTextsComeFromTheSatelliteAssembly()
+		{
+			CultureInfo ru = new CultureInfo("ru");
+			Assert.Equal("&Файл", new ComponentResourceManager(typeof(TagMagicForm)).GetString("fileToolStripMenuItem.Text", ru));
+			Assert.Equal("Внимание", TagMagic.Properties.Resources.ResourceManager.GetString("Warning", ru));
 		}
 
 		[Fact]
