@@ -21,7 +21,6 @@ namespace TagMagic
 				label.Location = new Point(10, 13 + i * 28);
 				label.Size = new Size(90, 20);
 				boxes[i] = new TextBox();
-				boxes[i].Name = names[i];
 				boxes[i].Text = values[i];
 				boxes[i].Location = new Point(100, 10 + i * 28);
 				boxes[i].Size = new Size(370, 20);
