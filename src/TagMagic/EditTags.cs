@@ -6,11 +6,12 @@ namespace TagMagic
 	/// <summary>
 	/// The tag editor: six labelled boxes, OK, Reset (DialogResult.Abort) and Cancel.
 	/// </summary>
-	public class EditTags : Form
+	public class EditTags : Dialog
 	{
 		private TextBox[] boxes = new TextBox[6];
 
 		public EditTags(string file, string title, string album, string artist, string genre, string folder)
+			: base("EditTitle", 480, 245)
 		{
 			string[] names = { "File", "Title", "Album", "Artist", "Genre", "Folder" };
 			string[] values = { file, title, album, artist, genre, folder };
@@ -32,27 +33,9 @@ namespace TagMagic
 			patterns.Location = new Point(10, 180);
 			patterns.Size = new Size(460, 20);
 			Controls.Add(patterns);
-			AcceptButton = addButton("OK", DialogResult.OK, 220);
-			addButton("Reset", DialogResult.Abort, 305);
-			CancelButton = addButton("Cancel", DialogResult.Cancel, 390);
-			Text = Resources.GetString("EditTitle");
-			ClientSize = new Size(480, 245);
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-		}
-
-		private Button addButton(string name, DialogResult result, int x)
-		{
-			Button button = new Button();
-			button.Text = Resources.GetString(name);
-			button.DialogResult = result;
-			button.Location = new Point(x, 210);
-			button.Size = new Size(80, 25);
-			Controls.Add(button);
-			return button;
+			AcceptButton = addButton("OK", DialogResult.OK, 220, 210);
+			addButton("Reset", DialogResult.Abort, 305, 210);
+			CancelButton = addButton("Cancel", DialogResult.Cancel, 390, 210);
 		}
 
 		public string File { get { return boxes[0].Text; } }

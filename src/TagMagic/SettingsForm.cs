@@ -6,37 +6,21 @@ namespace TagMagic
 	/// <summary>
 	/// The settings dialog: the read and write codepages and the language, as drop-down lists.
 	/// </summary>
-	public class SettingsForm : Form
+	public class SettingsForm : Dialog
 	{
 		public ComboBox encodingr;
 		public ComboBox encodingw;
 		public ComboBox language;
 
 		public SettingsForm()
+			: base("SettingsTitle", 320, 135)
 		{
 			string[] codepages = { "windows-1251", "koi8-u", "cp866", "iso-8859-1", "utf-8" };
 			encodingr = addList("ReadCodepage", codepages, 0);
 			encodingw = addList("WriteCodepage", codepages, 1);
 			language = addList("Language", new string[] { "en", "ru" }, 2);
-			Button ok = new Button();
-			ok.Text = Resources.GetString("OK");
-			ok.DialogResult = DialogResult.OK;
-			ok.Location = new Point(150, 100);
-			Button cancel = new Button();
-			cancel.Text = Resources.GetString("Cancel");
-			cancel.DialogResult = DialogResult.Cancel;
-			cancel.Location = new Point(235, 100);
-			Controls.Add(ok);
-			Controls.Add(cancel);
-			AcceptButton = ok;
-			CancelButton = cancel;
-			Text = Resources.GetString("SettingsTitle");
-			ClientSize = new Size(320, 135);
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
+			AcceptButton = addButton("OK", DialogResult.OK, 145, 100);
+			CancelButton = addButton("Cancel", DialogResult.Cancel, 230, 100);
 		}
 
 		private ComboBox addList(string label, string[] items, int row)
