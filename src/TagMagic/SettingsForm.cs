@@ -13,14 +13,14 @@ namespace TagMagic
 		public ComboBox language;
 
 		public SettingsForm()
-			: base("SettingsTitle", 320, 135)
+			: base("SettingsTitle", 360, 135)
 		{
 			string[] codepages = { "windows-1251", "koi8-u", "cp866", "iso-8859-1", "utf-8" };
 			encodingr = addList("ReadCodepage", codepages, 0);
 			encodingw = addList("WriteCodepage", codepages, 1);
 			language = addList("Language", new string[] { "en", "ru" }, 2);
-			AcceptButton = addButton("OK", DialogResult.OK, 145, 100);
-			CancelButton = addButton("Cancel", DialogResult.Cancel, 230, 100);
+			AcceptButton = addButton("OK", DialogResult.OK, 185, 100);
+			CancelButton = addButton("Cancel", DialogResult.Cancel, 270, 100);
 		}
 
 		private ComboBox addList(string label, string[] items, int row)
@@ -28,11 +28,11 @@ namespace TagMagic
 			Label text = new Label();
 			text.Text = Resources.GetString(label);
 			text.Location = new Point(10, 13 + row * 28);
-			text.Size = new Size(160, 20);
+			text.Size = new Size(200, 20);
 			ComboBox list = new ComboBox();
 			list.DropDownStyle = ComboBoxStyle.DropDownList;
 			list.Items.AddRange(items);
-			list.Location = new Point(170, 10 + row * 28);
+			list.Location = new Point(210, 10 + row * 28);
 			list.Size = new Size(140, 21);
 			Controls.Add(text);
 			Controls.Add(list);
