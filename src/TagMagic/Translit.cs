@@ -57,6 +57,8 @@ namespace TagMagic
 					// The Ukrainian letters share the Latin output of their nearest Russian
 					// letters.
 					case 'є': translit = translit + "e";  break;
+					case 'і': translit = translit + "i";  break;
+					case 'ґ': translit = translit + "g";  break;
 					//big characters
 					case 'А': translit = translit + "A";  break;
 					case 'Б': translit = translit + "B";  break;
@@ -91,6 +93,8 @@ namespace TagMagic
 					case 'Ы': translit = translit + "Y";  break;
 					case 'Ї': translit = translit + "I";  break;
 					case 'Є': translit = translit + "E";  break;
+					case 'І': translit = translit + "I";  break;
+					case 'Ґ': translit = translit + "G";  break;
 					// Any character without a case, including Latin letters, digits and
 					// punctuation, is copied unchanged, so running this twice gives the same
 					// result as running it once.
@@ -206,7 +210,8 @@ namespace TagMagic
 		/// <summary>
 		/// Same scheme as Translit866String, but it reads the chars as raw KOI8 byte values. Values
 		/// 192 to 223 give lower case output and 224 to 255 give upper case output, and the four
-		/// dropped values give no output. Two-letter results such as 209 giving "ya" and 241 giving
+		/// dropped values give no output. Ё, ё and the Ukrainian letters, from 163 to 189, follow
+		/// the same scheme. Two-letter results such as 209 giving "ya" and 241 giving
 		/// "YA" make the output longer than the input. Values with no case, Unicode Cyrillic among
 		/// them, pass through unchanged.
 		/// </summary>
@@ -248,7 +253,7 @@ namespace TagMagic
 					case 213: translit = translit + "u";  break;
 					case 214: translit = translit + "g";  break;
 					case 215: translit = translit + "v";  break;
-					case 217: translit = translit + "u";  break;
+					case 217: translit = translit + "y";  break;
 					case 218: translit = translit + "z";  break;
 					case 219: translit = translit + "6";  break;
 					case 220: translit = translit + "e";  break;
@@ -280,13 +285,24 @@ namespace TagMagic
 					case 245: translit = translit + "U";  break;
 					case 246: translit = translit + "G";  break;
 					case 247: translit = translit + "V";  break;
-					case 249: translit = translit + "U";  break;
+					case 249: translit = translit + "Y";  break;
 					case 250: translit = translit + "Z";  break;
 					case 251: translit = translit + "6";  break;
 					case 252: translit = translit + "E";  break;
 					case 253: translit = translit + "6";  break;
 					case 254: translit = translit + "4";  break;
 
+					// Ё, ё and the Ukrainian letters sit below 192.
+					case 163: translit = translit + "ye";  break;
+					case 164: translit = translit + "e";  break;
+					case 166: translit = translit + "i";  break;
+					case 167: translit = translit + "i";  break;
+					case 173: translit = translit + "g";  break;
+					case 179: translit = translit + "YE";  break;
+					case 180: translit = translit + "E";  break;
+					case 182: translit = translit + "I";  break;
+					case 183: translit = translit + "I";  break;
+					case 189: translit = translit + "G";  break;
 
 					// Unlisted values, ASCII among them, are copied unchanged.
 					default: translit = translit + _ru[i]; break;
