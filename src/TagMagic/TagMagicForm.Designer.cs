@@ -503,11 +503,11 @@ namespace TagMagic
 			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(TagMagicForm));
 			this.bottomPanel = new Panel();
 			this.applyButton = new Button();
-			this.statusStriprogressBar = new StatusStrip();
+			this.statusStrip = new StatusStrip();
 			this.statusLabel = new ToolStripStatusLabel();
 			this.progressBar = new ToolStripProgressBar();
 			this.topPanel = new Panel();
-			this.toolStriprogressBar = new ToolStrip();
+			this.toolStrip = new ToolStrip();
 			this.openFolderButton = new ToolStripButton();
 			this.openFilesButton = new ToolStripButton();
 			this.applytoolbarButton = new ToolStripButton();
@@ -517,7 +517,7 @@ namespace TagMagic
 			this.toolStripSeparator2 = new ToolStripSeparator();
 			this.editButton = new ToolStripButton();
 			this.resetSelectedButton = new ToolStripButton();
-			this.menuStriprogressBar = new MenuStrip();
+			this.menuStrip = new MenuStrip();
 			this.fileToolStripMenuItem = new ToolStripMenuItem();
 			this.addFilesToolStripMenuItem = new ToolStripMenuItem();
 			this.addFolderToolStripMenuItem = new ToolStripMenuItem();
@@ -544,39 +544,39 @@ namespace TagMagic
 			this.folderBrowserDialog1 = new FolderBrowserDialog();
 			this.openFileDialog1 = new OpenFileDialog();
 			this.bottomPanel.SuspendLayout();
-			this.statusStriprogressBar.SuspendLayout();
+			this.statusStrip.SuspendLayout();
 			this.topPanel.SuspendLayout();
-			this.toolStriprogressBar.SuspendLayout();
-			this.menuStriprogressBar.SuspendLayout();
+			this.toolStrip.SuspendLayout();
+			this.menuStrip.SuspendLayout();
 			this.centralPanel.SuspendLayout();
 			base.SuspendLayout();
 			this.bottomPanel.Controls.Add(this.applyButton);
-			this.bottomPanel.Controls.Add(this.statusStriprogressBar);
+			this.bottomPanel.Controls.Add(this.statusStrip);
 			componentResourceManager.ApplyResources(this.bottomPanel, "bottomPanel");
 			this.bottomPanel.Name = "bottomPanel";
 			componentResourceManager.ApplyResources(this.applyButton, "applyButton");
 			this.applyButton.Name = "applyButton";
 			this.applyButton.UseVisualStyleBackColor = true;
 			this.applyButton.Click += new System.EventHandler(this.applyButton_Click_1);
-			componentResourceManager.ApplyResources(this.statusStriprogressBar, "statusStriprogressBar");
-			this.statusStriprogressBar.Items.AddRange(new ToolStripItem[]
+			componentResourceManager.ApplyResources(this.statusStrip, "statusStrip");
+			this.statusStrip.Items.AddRange(new ToolStripItem[]
 			{
 				this.statusLabel,
 				this.progressBar
 			});
-			this.statusStriprogressBar.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
-			this.statusStriprogressBar.Name = "statusStriprogressBar";
-			this.statusStriprogressBar.SizingGrip = false;
+			this.statusStrip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
+			this.statusStrip.Name = "statusStrip";
+			this.statusStrip.SizingGrip = false;
 			componentResourceManager.ApplyResources(this.statusLabel, "statusLabel");
 			this.statusLabel.Name = "statusLabel";
 			this.progressBar.Alignment = ToolStripItemAlignment.Right;
 			this.progressBar.Name = "progressBar";
 			componentResourceManager.ApplyResources(this.progressBar, "progressBar");
-			this.topPanel.Controls.Add(this.toolStriprogressBar);
-			this.topPanel.Controls.Add(this.menuStriprogressBar);
+			this.topPanel.Controls.Add(this.toolStrip);
+			this.topPanel.Controls.Add(this.menuStrip);
 			componentResourceManager.ApplyResources(this.topPanel, "topPanel");
 			this.topPanel.Name = "topPanel";
-			this.toolStriprogressBar.Items.AddRange(new ToolStripItem[]
+			this.toolStrip.Items.AddRange(new ToolStripItem[]
 			{
 				this.openFolderButton,
 				this.openFilesButton,
@@ -588,8 +588,8 @@ namespace TagMagic
 				this.editButton,
 				this.resetSelectedButton
 			});
-			componentResourceManager.ApplyResources(this.toolStriprogressBar, "toolStriprogressBar");
-			this.toolStriprogressBar.Name = "toolStriprogressBar";
+			componentResourceManager.ApplyResources(this.toolStrip, "toolStrip");
+			this.toolStrip.Name = "toolStrip";
 			this.openFolderButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			componentResourceManager.ApplyResources(this.openFolderButton, "openFolderButton");
 			this.openFolderButton.Name = "openFolderButton";
@@ -622,7 +622,7 @@ namespace TagMagic
 			componentResourceManager.ApplyResources(this.resetSelectedButton, "resetSelectedButton");
 			this.resetSelectedButton.Name = "resetSelectedButton";
 			this.resetSelectedButton.Click += new System.EventHandler(this.resetSelectedButton_Click);
-			this.menuStriprogressBar.Items.AddRange(new ToolStripItem[]
+			this.menuStrip.Items.AddRange(new ToolStripItem[]
 			{
 				this.fileToolStripMenuItem,
 				this.editToolStripMenuItem,
@@ -630,8 +630,8 @@ namespace TagMagic
 				this.helpToolStripMenuItem,
 				this.aboutToolStripMenuItem
 			});
-			componentResourceManager.ApplyResources(this.menuStriprogressBar, "menuStriprogressBar");
-			this.menuStriprogressBar.Name = "menuStriprogressBar";
+			componentResourceManager.ApplyResources(this.menuStrip, "menuStrip");
+			this.menuStrip.Name = "menuStrip";
 			this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
 			{
 				this.addFilesToolStripMenuItem,
@@ -736,20 +736,20 @@ namespace TagMagic
 			base.Controls.Add(this.centralPanel);
 			base.Controls.Add(this.topPanel);
 			base.Controls.Add(this.bottomPanel);
-			base.MainMenuStrip = this.menuStriprogressBar;
+			base.MainMenuStrip = this.menuStrip;
 			base.Name = "TagMagicForm";
 			base.Load += new System.EventHandler(this.TagMagic_Load);
 			base.FormClosing += new FormClosingEventHandler(this.TagMagic_FormClosing);
 			this.bottomPanel.ResumeLayout(false);
 			this.bottomPanel.PerformLayout();
-			this.statusStriprogressBar.ResumeLayout(false);
-			this.statusStriprogressBar.PerformLayout();
+			this.statusStrip.ResumeLayout(false);
+			this.statusStrip.PerformLayout();
 			this.topPanel.ResumeLayout(false);
 			this.topPanel.PerformLayout();
-			this.toolStriprogressBar.ResumeLayout(false);
-			this.toolStriprogressBar.PerformLayout();
-			this.menuStriprogressBar.ResumeLayout(false);
-			this.menuStriprogressBar.PerformLayout();
+			this.toolStrip.ResumeLayout(false);
+			this.toolStrip.PerformLayout();
+			this.menuStrip.ResumeLayout(false);
+			this.menuStrip.PerformLayout();
 			this.centralPanel.ResumeLayout(false);
 			base.ResumeLayout(false);
 		}
@@ -771,7 +771,7 @@ namespace TagMagic
 		private ColumnHeader genreColumn;
 		private ColumnHeader folderName;
 		private ColumnHeader pathColumn;
-		private MenuStrip menuStriprogressBar;
+		private MenuStrip menuStrip;
 		private ToolStripMenuItem fileToolStripMenuItem;
 		private ToolStripMenuItem addFilesToolStripMenuItem;
 		private ToolStripMenuItem addFolderToolStripMenuItem;
@@ -786,7 +786,7 @@ namespace TagMagic
 		private FolderBrowserDialog folderBrowserDialog1;
 		private OpenFileDialog openFileDialog1;
 		private ToolStripMenuItem clearToolStripMenuItem;
-		private ToolStrip toolStriprogressBar;
+		private ToolStrip toolStrip;
 		private ToolStripButton openFolderButton;
 		private ToolStripButton openFilesButton;
 		private ToolStripButton applytoolbarButton;
@@ -796,7 +796,7 @@ namespace TagMagic
 		private ToolStripButton resetSelectedButton;
 		private ToolStripButton clearButton;
 		private ToolStripSeparator toolStripSeparator2;
-		private StatusStrip statusStriprogressBar;
+		private StatusStrip statusStrip;
 		private ToolStripStatusLabel statusLabel;
 		private ToolStripProgressBar progressBar;
 		private ImageList imageList1;
