@@ -538,7 +538,7 @@ namespace TagMagic
 			this.albumColumn = new ColumnHeader();
 			this.artistColumn = new ColumnHeader();
 			this.genreColumn = new ColumnHeader();
-			this.folderName = new ColumnHeader();
+			this.folderColumn = new ColumnHeader();
 			this.pathColumn = new ColumnHeader();
 			this.imageList1 = new ImageList(this.components);
 			this.folderBrowserDialog1 = new FolderBrowserDialog();
@@ -695,7 +695,7 @@ namespace TagMagic
 				this.albumColumn,
 				this.artistColumn,
 				this.genreColumn,
-				this.folderName,
+				this.folderColumn,
 				this.pathColumn
 			});
 			componentResourceManager.ApplyResources(this.tagList, "tagList");
@@ -720,7 +720,7 @@ namespace TagMagic
 			componentResourceManager.ApplyResources(this.albumColumn, "albumColumn");
 			componentResourceManager.ApplyResources(this.artistColumn, "artistColumn");
 			componentResourceManager.ApplyResources(this.genreColumn, "genreColumn");
-			componentResourceManager.ApplyResources(this.folderName, "folderName");
+			componentResourceManager.ApplyResources(this.folderColumn, "folderColumn");
 			componentResourceManager.ApplyResources(this.pathColumn, "pathColumn");
 			this.imageList1.ImageStream = (ImageListStreamer)componentResourceManager.GetObject("imageList1.ImageStream");
 			this.imageList1.TransparentColor = System.Drawing.Color.Magenta;
@@ -769,7 +769,7 @@ namespace TagMagic
 		private ColumnHeader albumColumn;
 		private ColumnHeader artistColumn;
 		private ColumnHeader genreColumn;
-		private ColumnHeader folderName;
+		private ColumnHeader folderColumn;
 		private ColumnHeader pathColumn;
 		private MenuStrip menuStrip;
 		private ToolStripMenuItem fileToolStripMenuItem;
