@@ -12,8 +12,8 @@ namespace TagMagic
 		public TagMagicForm()
 		{
 			TagMagic.Properties.Settings settings = new TagMagic.Properties.Settings();
-			MusicFileInfo.encodingr = Encoding.GetEncoding(settings.Encodingr.ToString());
-			MusicFileInfo.encodingw = Encoding.GetEncoding(settings.Encodingw.ToString());
+			MusicFileInfo.encodingr = Encoding.GetEncoding(settings.Encodingr);
+			MusicFileInfo.encodingw = Encoding.GetEncoding(settings.Encodingw);
 			Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(settings.Language);
 			TagMagic.Properties.Resources.Culture = Thread.CurrentThread.CurrentUICulture;
 			InitializeComponent();
@@ -28,7 +28,6 @@ namespace TagMagic
 			{
 				ICollection<string> obj = (ICollection<string>)e.Data.GetData(DataFormats.FileDrop);
 				startProcess(getString("Scaning"), obj.Count);
-				string[] array;
 				System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
 				DirBrowse dirBrowse = new DirBrowse();
 				IEnumerator<string> enumerator = obj.GetEnumerator();
@@ -38,8 +37,7 @@ namespace TagMagic
 					tick();
 					if (Directory.Exists(current))
 					{
-						array = dirBrowse.Browse(current);
-						list.AddRange(array);
+						list.AddRange(dirBrowse.Browse(current));
 					}
 					if (File.Exists(current) && MusicFileInfo.fileFilter(new FileInfo(current).Extension.ToLower()))
 					{
@@ -274,11 +272,10 @@ namespace TagMagic
 				return null;
 			}
 			ListViewItem listViewItem = tagList.SelectedItems[0];
-			bool flag = true;
 			string text = listViewItem.SubItems[i].Text;
 			foreach (ListViewItem current in tagList.SelectedItems)
 			{
-				if (flag && text != current.SubItems[i].Text)
+				if (text != current.SubItems[i].Text)
 				{
 					text = "{Multiple Values}";
 					break;
@@ -485,8 +482,8 @@ namespace TagMagic
 				settings.Encodingw = settingsForm.encodingw.Text;
 				settings.Language = settingsForm.language.Text;
 				settings.Save();
-				MusicFileInfo.encodingr = Encoding.GetEncoding(settings.Encodingr.ToString());
-				MusicFileInfo.encodingw = Encoding.GetEncoding(settings.Encodingw.ToString());
+				MusicFileInfo.encodingr = Encoding.GetEncoding(settings.Encodingr);
+				MusicFileInfo.encodingw = Encoding.GetEncoding(settings.Encodingw);
 			}
 		}
 		protected override void Dispose(bool disposing)
