@@ -26,11 +26,11 @@ namespace TagMagic
 		{
 			if (e.Data.GetDataPresent(DataFormats.FileDrop))
 			{
-				ICollection<string> obj = (ICollection<string>)e.Data.GetData(DataFormats.FileDrop);
-				startProcess(getString("Scaning"), obj.Count);
-				System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
+				ICollection<string> dropped = (ICollection<string>)e.Data.GetData(DataFormats.FileDrop);
+				startProcess(getString("Scaning"), dropped.Count);
+				List<string> list = new List<string>();
 				DirBrowse dirBrowse = new DirBrowse();
-				IEnumerator<string> enumerator = obj.GetEnumerator();
+				IEnumerator<string> enumerator = dropped.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					string current = enumerator.Current;
@@ -47,10 +47,10 @@ namespace TagMagic
 				addFilesToList(list);
 			}
 		}
-		private void addFilesToList(System.Collections.Generic.List<string> ff)
+		private void addFilesToList(List<string> paths)
 		{
-			startProcess(getString("Loading"), ff.Count);
-			foreach (string current in ff)
+			startProcess(getString("Loading"), paths.Count);
+			foreach (string current in paths)
 			{
 				tick();
 				if (!this.music.ContainsKey(current))
@@ -341,7 +341,7 @@ namespace TagMagic
 			if (dialogResult == DialogResult.OK)
 			{
 				DirBrowse dirBrowse = new DirBrowse();
-				System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
+				List<string> list = new List<string>();
 				string[] fileNames = openFileDialog1.FileNames;
 				for (int i = 0; i < fileNames.Length; i++)
 				{
@@ -368,7 +368,7 @@ namespace TagMagic
 			if (dialogResult == DialogResult.OK)
 			{
 				DirBrowse dirBrowse = new DirBrowse();
-				addFilesToList(new System.Collections.Generic.List<string>(dirBrowse.Browse(folderBrowserDialog1.SelectedPath)));
+				addFilesToList(new List<string>(dirBrowse.Browse(folderBrowserDialog1.SelectedPath)));
 			}
 		}
 		private void applyToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -751,7 +751,7 @@ namespace TagMagic
 			base.ResumeLayout(false);
 		}
 		private IContainer components;
-		private System.Collections.Generic.Dictionary<string, MusicFileInfo> music = new System.Collections.Generic.Dictionary<string, MusicFileInfo>();
+		private Dictionary<string, MusicFileInfo> music = new Dictionary<string, MusicFileInfo>();
 		private string mask = "";
 		private int percent5 = 1;
 		private int mult = 1;
